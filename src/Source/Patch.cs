@@ -1,6 +1,5 @@
 using HarmonyLib;
 using RimWorld;
-using System.Runtime;
 using UnityEngine;
 using Verse;
 
