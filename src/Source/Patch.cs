@@ -15,7 +15,7 @@ namespace BeautyAndUgly
         }
     }
 
-    [HarmonyPatch((typeof(PawnGraphicSet)))]
+    [HarmonyPatch(typeof(PawnGraphicSet))]
     [HarmonyPatch("ResolveAllGraphics")]
     internal class HeadPatch
     {
